@@ -19,8 +19,8 @@ namespace TortaVia.NetTrmp.Common.Model
 			this.StrategyPriority = 0;
 			this.ChangePwdOnFirstLogin = 1;
 			this.PwdValidDays = 30;
-			// 31 sets five low bits, one more than the four categories the property comment lists.
-			this.PwdCharCategories = 31;
+			// 15 sets the four low bits, all four categories the property comment lists.
+			this.PwdCharCategories = 15;
 			this.PwdCharCategoryCount = 3;
 			this.PwdLength = 8;
 			this.CreateTime = System.DateTime.Now;

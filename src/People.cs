@@ -90,11 +90,10 @@ namespace TortaVia.NetTrmp.Common.Model
 		/// 电话 带星号（已脱敏）
 		/// </summary>
 		public string Telephone { get {
-				// The pattern needs 13 consecutive digits: 5 are kept, 4 become stars and 4 are
-				// kept. A run of 11 digits does not match and is returned as is.
+				// An 11-digit mobile keeps its first 3 and last 4 digits, with 4 stars between.
 				if (!string.IsNullOrWhiteSpace(_Telephone))
 				{
-					return Regex.Replace(_Telephone, "(\\d{5})\\d{4}(\\d{4})", "$1****$2");
+					return Regex.Replace(_Telephone, "(\\d{3})\\d{4}(\\d{4})", "$1****$2");
 				}
 				return _Telephone;
 			}

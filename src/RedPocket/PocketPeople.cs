@@ -137,9 +137,7 @@ namespace TortaVia.NetTrmp.Common.Model.RedPocket
             dt.Columns.Add("Username", typeof(string));
             dt.Columns.Add("Name", typeof(string));
             dt.Columns.Add("Company", typeof(string));
-            // The column is decimal while the property is double, so SetField converts each value
-            // on write; a table built here keeps decimal values in this column.
-            dt.Columns.Add("integral", typeof(decimal));
+            dt.Columns.Add("integral", typeof(double));
             dt.Columns.Add("State", typeof(int));
             dt.Columns.Add("DeleteSign", typeof(int));
             dt.Columns.Add("AddTime", typeof(DateTime));
