@@ -257,9 +257,9 @@ namespace TortaVia.NetTrmp.Common.Model
             ///<see cref="JsonConverter.ReadJson(JsonReader, Type, object, JsonSerializer)"/>
             public override ExtendSetting ReadJson(JsonReader reader, Type objectType, ExtendSetting existingValue, bool hasExistingValue, JsonSerializer serializer)
             {
-                // Expects the property as a string token holding the JSON text, as stored in the
-                // column. A JSON null gives null.
-                var s = (string)reader.Value;
+                // Reads the property either as a string token holding the JSON text, as stored in
+                // the column, or as the nested object that WriteJson writes. A JSON null gives null.
+                var s = reader.TokenType == JsonToken.StartObject ? JObject.Load(reader).ToString() : (string)reader.Value;
                 return ExtendSetting.Prase(s);
             }
 

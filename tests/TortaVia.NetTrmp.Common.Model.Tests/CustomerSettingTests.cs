@@ -83,8 +83,12 @@ namespace TortaVia.NetTrmp.Common.Model.Tests
             var customer = JsonConvert.DeserializeObject<Customer>("{\"CustomerName\":\"Acme\",\"Extensions\":" + stored + "}", converter);
             Assert.Equal(logo, customer.Extensions.TryGetSetting<AppUI>(Customer.SettingType.AppUI).CustomerIndexLogo);
 
-            var written = JObject.Parse(JsonConvert.SerializeObject(customer, converter));
+            var json = JsonConvert.SerializeObject(customer, converter);
+            var written = JObject.Parse(json);
             Assert.Equal(logo, written["Extensions"]["AppUI"]["CustomerIndexLogo"].ToObject<Guid>());
+            var back = JsonConvert.DeserializeObject<Customer>(json, converter);
+            Assert.Equal("Acme", back.CustomerName);
+            Assert.Equal(logo, back.Extensions.TryGetSetting<AppUI>(Customer.SettingType.AppUI).CustomerIndexLogo);
             Assert.Null(JsonConvert.DeserializeObject<Customer>("{\"Extensions\":null}", converter).Extensions);
         }
     }
