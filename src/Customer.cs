@@ -67,7 +67,7 @@ namespace TortaVia.NetTrmp.Common.Model
             model.IsSupportExposure = row.Field<int>("IsSupportExposure");
             // An empty, blank or "null" column gives a null Extensions. Text that is not valid
             // JSON makes the parser throw and fails the whole row.
-            model.Extensions=ExtendSetting.Prase( row.Field<string>("Extensions"));
+            model.Extensions=ExtendSetting.Parse( row.Field<string>("Extensions"));
             model.CustomerCompanyId = row.Field<string>("CustomerCompanyId");
             // 企业名称
             model.CustomerCompanyName = row.Field<string>("CustomerCompanyName");
@@ -211,7 +211,7 @@ namespace TortaVia.NetTrmp.Common.Model
             /// </summary>
             /// <param name="v"></param>
             /// <returns></returns>
-            internal static ExtendSetting Prase(string v)
+            internal static ExtendSetting Parse(string v)
             {
                 // Null, blank, or "null" in any casing returns null rather than an empty settings
                 // object.
@@ -243,7 +243,7 @@ namespace TortaVia.NetTrmp.Common.Model
             /// <returns></returns>
             public override string ToString()
             {
-                // Keys are written as SettingType names, the same names Prase looks up, so the
+                // Keys are written as SettingType names, the same names Parse looks up, so the
                 // output parses back to the same entries. Null entries are written as JSON null.
                 return JsonConvert.SerializeObject(OriginalSettings, new StringEnumConverter(){ AllowIntegerValues = false});
             }
@@ -260,7 +260,7 @@ namespace TortaVia.NetTrmp.Common.Model
                 // Reads the property either as a string token holding the JSON text, as stored in
                 // the column, or as the nested object that WriteJson writes. A JSON null gives null.
                 var s = reader.TokenType == JsonToken.StartObject ? JObject.Load(reader).ToString() : (string)reader.Value;
-                return ExtendSetting.Prase(s);
+                return ExtendSetting.Parse(s);
             }
 
             /// <summary>
