@@ -273,8 +273,7 @@ namespace TortaVia.NetTrmp.Common.Model
             {
                 // Writes the settings as a nested JSON object keyed by SettingType name, not as a
                 // string.
-                var x = JToken.FromObject((value.OriginalSettings));
-                x.WriteTo(writer);
+                JToken.FromObject(value.OriginalSettings).WriteTo(writer);
             }
         }
     }

@@ -13,9 +13,9 @@ namespace TortaVia.NetTrmp.Common.Model
             this.MonthIdx = monthIdx;
             int yr = 1970;
             int moy = 1;
-            // Integer division already truncates, so Floor changes nothing. Index 1 is January
-            // 1970, 12 is December 1970, 13 is January 1971, and 0 is December 1969.
-            yr += (int)Math.Floor((double)(monthIdx / 12));
+            // Index 1 is January 1970, 12 is December 1970, 13 is January 1971, and 0 is
+            // December 1969.
+            yr += monthIdx / 12;
             moy = monthIdx % 12;
             // A negative index that is not a multiple of 12 leaves a month below 1, and StartDate
             // then throws.
@@ -61,10 +61,7 @@ namespace TortaVia.NetTrmp.Common.Model
             {
                 // The last day of the month at midnight, so a time later on that day falls after
                 // EndDate.
-                DateTime xxx = this.StartDate;
-                xxx = xxx.AddMonths(1);
-                xxx = xxx.AddDays(-1);
-                return xxx;
+                return this.StartDate.AddMonths(1).AddDays(-1);
             }
         }
         /// <summary>

@@ -23,7 +23,7 @@ namespace TortaVia.NetTrmp.Common.Model
 
             // 计算月份索引
 
-            int WeekOfMonth = 1;
+            int weekOfMonth = 1;
             int currentDayOfMonth = d1.Day;
             // 当月第一天
             var firstOfCurrentMonth = new DateTime(d1.Year, d1.Month, 1);
@@ -31,24 +31,24 @@ namespace TortaVia.NetTrmp.Common.Model
             if (firstOfCurrentMonth.DayOfWeek == DayOfWeek.Sunday)
             {
                 // Example: weekIdx 1 gives d1 = 1970-01-05. The month starts on a Thursday (4), so
-                // floor((5+4-2)/7)+1 = 2, and the decrement below makes it 1.
-                WeekOfMonth = (int)Math.Floor((double)(currentDayOfMonth + 5) / 7) + 1;
+                // (5+4-2)/7+1 = 2, and the decrement below makes it 1.
+                weekOfMonth = (currentDayOfMonth + 5) / 7 + 1;
             }
             else
             {
-                WeekOfMonth = (int)Math.Floor((double)(currentDayOfMonth + (int)firstOfCurrentMonth.DayOfWeek - 2) / 7) + 1;
+                weekOfMonth = (currentDayOfMonth + (int)firstOfCurrentMonth.DayOfWeek - 2) / 7 + 1;
             }
 
             // 第一周不算当前月的第几周
             if (firstOfCurrentMonth.DayOfWeek != DayOfWeek.Monday)
             {
                 // This applies to every month that does not begin on a Monday.
-                WeekOfMonth--;
+                weekOfMonth--;
             }
 
             this.Year = d1.Year;
             this.MonthOfYear = d1.Month;
-            this.WeekOfMonth = WeekOfMonth;
+            this.WeekOfMonth = weekOfMonth;
         }
 
         #region Properties
