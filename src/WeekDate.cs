@@ -30,12 +30,12 @@ namespace TortaVia.NetTrmp.Common.Model
 
             if (firstOfCurrentMonth.DayOfWeek == DayOfWeek.Sunday)
             {
-                // Example: weekIdx 1 gives d1 = 1970-01-05. The month starts on a Thursday (4), so
-                // (5+4-2)/7+1 = 2, and the decrement below makes it 1.
                 weekOfMonth = (currentDayOfMonth + 5) / 7 + 1;
             }
             else
             {
+                // Example: weekIdx 1 gives d1 = 1970-01-05. The month starts on a Thursday (4), so
+                // (5+4-2)/7+1 = 2, and the decrement below makes it 1.
                 weekOfMonth = (currentDayOfMonth + (int)firstOfCurrentMonth.DayOfWeek - 2) / 7 + 1;
             }
 
